@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Telerik.OpenAccess;
-using Telerik.OpenAccess.Metadata.Fluent;
-using Telerik.OpenAccess.Metadata;
-using Telerik.OpenAccess.Metadata.Fluent.Advanced;
 using Telerik.OpenAccess.SPI;
 using Telerik.OpenAccess.Data.Common;
-using Telerik.OpenAccess.FetchOptimization;
 
 namespace OpenAccessModel2
 {
@@ -15,7 +11,7 @@ namespace OpenAccessModel2
 
 	#region RentalRate
 
-	public class RentalRate
+	public partial class RentalRate
 		: Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable 
 	{
 		private int _rentalRateID;

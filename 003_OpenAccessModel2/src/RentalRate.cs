@@ -18,15 +18,6 @@ namespace OpenAccessModel2
     public partial class RentalRate : PersistenceCapable
     {
         /// <summary>
-        /// The parameterless constructor leaves every property at its default, so both dates are
-        /// DateTime.MinValue and Rate is zero until they are set.
-        /// </summary>
-        public RentalRate()
-        {
-
-        }
-
-        /// <summary>
         /// FromDate and ToDate are stored as given, with no check that FromDate comes before ToDate
         /// and no check that the rate is positive.
         /// </summary>
@@ -39,15 +30,6 @@ namespace OpenAccessModel2
             this.FromDate = fromDate;
             this.ToDate = toDate;
             this.Rate = rate;
-        }
-
-        /// <summary>
-        /// Gets or sets the unique identifier for the rental rate. (Primary key)
-        /// </summary>
-        public virtual int RentalRateID
-        {
-            get;
-            set;
         }
 
         /// <summary>
