@@ -14,8 +14,8 @@ namespace Telerik.OpenAccess.Data.Common
         private readonly NpgsqlConnection connection;
 
         public OAConnection()
-            : this(string.Empty)
         {
+            connection = new NpgsqlConnection();
         }
 
         public OAConnection(string connectionString)
