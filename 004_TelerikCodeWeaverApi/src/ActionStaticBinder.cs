@@ -323,4 +323,37 @@ namespace Telerik.CodeWeaver.Api
 			return InjectInterceptorInternal<T, ActionEx2<T1,T2,T3,T4,T5,T6,T7,T8>>(function, injectedAction, type);
 		}
 	}
+
+	/// <summary>
+	/// The nine-argument form, the largest arity that Weaver offers.
+	/// </summary>
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	public sealed class ActionStaticBinder<T,T1,T2,T3,T4,T5,T6,T7,T8,T9> : WeaverInjectionBase
+	{
+		private readonly Type type;
+
+		internal ActionStaticBinder(Expression<ActionEx2<T1,T2,T3,T4,T5,T6,T7,T8,T9>> expr,InjectionType injectionType, FlowControl flowControl)
+			: base(injectionType)
+		{
+			this.expr = expr;
+			this.flowControl = flowControl;
+			type = typeof(T);
+		}
+
+		internal ActionStaticBinder(Expression<ActionEx2<T1,T2,T3,T4,T5,T6,T7,T8,T9>> expr, InjectionType injectionType, FlowControl flowControl, Type type)
+			: base(injectionType)
+		{
+			this.expr = expr;
+			this.flowControl = flowControl;
+			this.type = type;
+		}
+
+		public object StartReplace(ActionEx2<T1,T2,T3,T4,T5,T6,T7,T8,T9> injectedAction)
+		{
+			var frame = expr as Expression<ActionEx2<T1,T2,T3,T4,T5,T6,T7,T8,T9>>;
+			ActionEx2<T1,T2,T3,T4,T5,T6,T7,T8,T9> function = frame.Compile();
+
+			return InjectInterceptorInternal<T, ActionEx2<T1,T2,T3,T4,T5,T6,T7,T8,T9>>(function, injectedAction, type);
+		}
+	}
 }

@@ -38,7 +38,7 @@ namespace Telerik.CodeWeaver.Api
 		/// </summary>
 		public void Inject(ActionEx<T1,T2,T3> injectedAction)
 		{
-			switch (injectionType)
+			switch (injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
 					// The epilogue shape takes the arguments first and the instance last. The
@@ -101,7 +101,7 @@ namespace Telerik.CodeWeaver.Api
 
 		public void Inject(ActionEx<T1,T2,T3,T4> injectedAction)
 		{
-			switch (injectionType)
+			switch (injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
 					InjectEpilogueAction<T,T1,T2,T3,T4> epilogue = (T1 arg1, T2 arg2, T3 arg3, T4 arg4, T instance) =>
@@ -151,7 +151,7 @@ namespace Telerik.CodeWeaver.Api
 
 		public void Inject(ActionEx<T1,T2,T3,T4,T5> injectedAction)
 		{
-			switch (injectionType)
+			switch (injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
 					InjectEpilogueAction<T,T1,T2,T3,T4,T5> epilogue = (T1 arg1, T2 arg2, T3 arg3, T4 arg4, T5 arg5, T instance) =>
@@ -200,7 +200,7 @@ namespace Telerik.CodeWeaver.Api
 
 		public void Inject(ActionEx<T1,T2,T3,T4,T5,T6> injectedAction)
 		{
-			switch (injectionType)
+			switch (injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
 					InjectEpilogueAction<T,T1,T2,T3,T4,T5,T6> epilogue = (T1 arg1, T2 arg2, T3 arg3, T4 arg4, T5 arg5, T6 arg6, T instance) =>
@@ -249,7 +249,7 @@ namespace Telerik.CodeWeaver.Api
 
 		public void Inject(ActionEx<T1,T2,T3,T4,T5,T6,T7> injectedAction)
 		{
-			switch (injectionType)
+			switch (injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
 					InjectEpilogueAction<T,T1,T2,T3,T4,T5,T6,T7> epilogue = (T1 arg1, T2 arg2, T3 arg3, T4 arg4, T5 arg5, T6 arg6, T7 arg7, T instance) =>
@@ -298,7 +298,7 @@ namespace Telerik.CodeWeaver.Api
 
 		public void Inject(ActionEx<T1,T2,T3,T4,T5,T6,T7,T8> injectedAction)
 		{
-			switch (injectionType)
+			switch (injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
 					InjectEpilogueAction<T,T1,T2,T3,T4,T5,T6,T7,T8> epilogue = (T1 arg1, T2 arg2, T3 arg3, T4 arg4, T5 arg5, T6 arg6, T7 arg7, T8 arg8, T instance) =>
@@ -348,7 +348,7 @@ namespace Telerik.CodeWeaver.Api
 
 		public void Inject(ActionEx<T1,T2,T3,T4,T5,T6,T7,T8,T9> injectedAction)
 		{
-			switch (injectionType)
+			switch (injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
 					InjectEpilogueAction<T,T1,T2,T3,T4,T5,T6,T7,T8,T9> epilogue = (T1 arg1, T2 arg2, T3 arg3, T4 arg4, T5 arg5, T6 arg6, T7 arg7, T8 arg8, T9 arg9, T instance) =>

@@ -78,7 +78,10 @@ namespace Telerik.CodeWeaver.Api {
                         }
 
                         var concreteMethod = genericDelegate.Method.IsGenericMethod ? genericDelegate.Method.GetGenericMethodDefinition().MakeGenericMethod(methodArgTypes.ToArray()) : genericDelegate.Method;
-                        var concreteDelegateType = genericDelegate.GetType().GetGenericTypeDefinition().MakeGenericType(types);
+                        // For a delegate type made in a dynamic assembly, Mono's GetGenericTypeDefinition
+                        // answers with its TypeBuilder, which cannot be instantiated;
+                        // UnderlyingSystemType is the runtime type on every runtime.
+                        var concreteDelegateType = genericDelegate.GetType().GetGenericTypeDefinition().UnderlyingSystemType.MakeGenericType(types);
 
                         // Builds the delegate from the target and a raw function pointer, so the
                         // closed method must match the closed delegate type exactly.

@@ -163,6 +163,35 @@ namespace Telerik.CodeWeaver.Api
 	}
 
 	///<summary>
+	///A WeaverInjection object that injects a delegate into a property getter.
+	///</summary>
+	/// <typeparam name="T">Type of the containing class</typeparam>
+	/// <typeparam name="TRet">The property type</typeparam>
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	public sealed class GetterWeaverInjection<T, TRet> : WeaverInjectionBase
+	{
+		/// <summary>
+		/// The getter is named through an instance expression or through a static one without a
+		/// parameter; both are stored in the same expr field.
+		/// </summary>
+		internal GetterWeaverInjection(Expression<FuncEx<T, TRet>> expr, InjectionType injectionType) : base(injectionType)
+		{
+			this.expr = expr;
+		}
+		internal GetterWeaverInjection(Expression<FuncEx<TRet>> expr, InjectionType injectionType) : base(injectionType)
+		{
+			this.expr = expr;
+		}
+		/// <summary>
+		/// Injects the delegate, which must already have the prologue shape (instance, out skip).
+		/// </summary>
+		public void InjectDelegate<TargetDelegate>(TargetDelegate targetDelegate)
+		{
+			base.InjectDelegateInternal<T, TargetDelegate>(targetDelegate);
+		}
+	}
+
+	///<summary>
 	///A WeaverInjection object that can Inject a getter method.
 	///</summary>
 	/// <typeparam name="T">Type of the containing class</typeparam>
@@ -613,7 +642,7 @@ namespace Telerik.CodeWeaver.Api
 		/// </summary>
 		public void Inject(ActionEx injectedAction)
 		{
-			switch(injectionType)
+			switch(injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
           // The instance and the action's bool result are ignored, so an epilogue cannot affect
@@ -667,7 +696,7 @@ namespace Telerik.CodeWeaver.Api
 		/// </summary>
 		public void Inject(ActionEx<T1> injectedAction)
 		{
-			switch(injectionType)
+			switch(injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
           // Only t1 reaches the hook; the instance and the action's bool result are ignored.
@@ -720,7 +749,7 @@ namespace Telerik.CodeWeaver.Api
 		/// </summary>
 		public void Inject(ActionEx<T1, T2> injectedAction)
 		{
-			switch(injectionType)
+			switch(injectionType & InjectionType.TypeMask)
 			{
 				case InjectionType.Epilogue:
           // Only t1 and t2 reach the hook; the instance and the action's bool result are ignored.

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq.Expressions;
 
-using Telerik.CodeWeaver.Api.Fluent;
 
 namespace Telerik.CodeWeaver.Api
 {

@@ -12,6 +12,11 @@ namespace Telerik.CodeWeaver.Api
         private readonly int errorCode;
 
 
+        public WeaverException(string message)
+            : this(message, 0)
+        {
+        }
+
         public WeaverException(string message, int errorCode)
             : base(message)
         {

@@ -371,7 +371,7 @@ namespace Telerik.CodeWeaver.Api
                         miTarget.DeclaringType.Assembly.ManifestModule.ModuleVersionId.ToString("B").ToUpper(),
                         miTarget.MetadataToken,
                         AppDomainCookie,
-                        InjectionType.Prologue,
+                        bindingKey.InjectionType,
                         delegateType.Assembly.ManifestModule.ModuleVersionId.ToString("B").ToUpper(),
                         string.Format(@"{0}^{1}^0^{2}", delegateType.Assembly.GetName().Name, delegateType.IsGenericType ? delegateType.GetGenericTypeDefinition().FullName : delegateType.FullName, delegateType.IsGenericType ? delegateType.GetGenericArguments().Length : 0),
                         s1,
