@@ -1,18 +1,26 @@
 using System;
+using System.Reflection;
 using CodeWeaverProfiler;
 using Telerik.CodeWeaver.Api;
 
 namespace Example
 {
     /// <summary>
-    /// Injects a prologue and an epilogue into Price.Total, calls it as the woven method runs
-    /// (through the profiler stand-in) and prints the results and what the profiler was told.
+    /// Injects a prologue and an epilogue into Price.Total and replaces DateTime.Now inside this
+    /// class, calls them as the woven methods run (through the profiler stand-in) and prints the
+    /// results and what the profiler was told.
     /// </summary>
+    [WeaverMsCorlib]
     public class Price
     {
         public decimal Total(decimal amount, int quantity)
         {
             return amount * quantity;
+        }
+
+        public DateTime Stamp()
+        {
+            return DateTime.Now;
         }
 
         public static void Main()
@@ -38,10 +46,19 @@ namespace Example
             Console.WriteLine("woven: Total(2.50, 0) = {0}", profiler.Call(total, price, 2.50m, 0));
             Console.WriteLine("woven: Total(2.50, 10) = {0}", profiler.Call(total, price, 2.50m, 10));
 
+            // A replacement of DateTime.Now in every method of the classes marked [WeaverMsCorlib].
+            var now = Weaver<DateTime>.ForStaticGet(() => DateTime.Now).StartReplace(() => new DateTime(2026, 1, 1));
+            Console.WriteLine("woven: DateTime.Now inside Stamp() = {0:yyyy-MM-dd}", profiler.CallFrom(typeof(Price).GetMethod("Stamp"), (MethodBase)now, null));
+
             Console.WriteLine("the profiler was told:");
             foreach (var binding in profiler.Bindings)
             {
                 Console.WriteLine("  AddBinding {0}  invoke signature {1}", binding.BindingKey, binding.InvokeSignature);
+            }
+            foreach (var interception in profiler.Interceptions)
+            {
+                Console.WriteLine("  AddInterception in method {0}: {1}.{2} -> {3}.{4}", interception.InMethodToken,
+                    interception.TargetTypeName, interception.TargetMethodName, interception.InterceptorTypeName, interception.InvokeMethodName);
             }
         }
     }

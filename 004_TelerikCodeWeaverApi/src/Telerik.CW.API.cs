@@ -11,9 +11,11 @@ namespace Telerik.CodeWeaver.Api {
     /// </summary>
     public static class Weaver<T> {
         /// <summary>
-        /// Matches only one expression shape: a conversion to TDelegate that wraps a method call
-        /// with exactly three arguments, the third being a constant MethodInfo. Any other lambda,
-        /// including a plain call or member access, falls through to the exception at the end.
+        /// Matches a conversion to TDelegate that wraps the creation of a delegate from a constant
+        /// MethodInfo: Delegate.CreateDelegate(type, target, methodInfo), or
+        /// methodInfo.CreateDelegate(type, target), which the compiler emits for a method group
+        /// such as x => (Func&lt;int, int&gt;)x.Bar. Any other lambda, including a plain call or
+        /// member access, falls through to the exception at the end.
         /// </summary>
         public static WeaverUnsafeInjection<T> AtStartOfUnsafe<TDelegate>(Expression<Func<T, TDelegate>> expr) {
             // Both 'as' casts yield null for a different node type, so a mismatched body falls
@@ -23,12 +25,12 @@ namespace Telerik.CodeWeaver.Api {
             // conversion is rejected here.
             if (ue != null && ue.NodeType.Equals(ExpressionType.Convert)) {
                 var mce = ue.Operand as MethodCallExpression;
-                // The argument count must be exactly three; the MethodInfo is read from index 2,
-                // so a call with fewer arguments would otherwise fail on the indexer.
-                if (mce != null && mce.Arguments.Count == 3) {
-                    // The third argument must be a ConstantExpression. A MethodInfo computed at
-                    // run time, for example from a variable, is not accepted.
-                    var ace = mce.Arguments[2] as ConstantExpression;
+                if (mce != null) {
+                    // The MethodInfo is the third argument of the static CreateDelegate, else the
+                    // object the instance CreateDelegate is called on. It must be a
+                    // ConstantExpression: a MethodInfo computed at run time, for example from a
+                    // variable, is not accepted.
+                    var ace = (mce.Arguments.Count == 3 ? mce.Arguments[2] : mce.Object) as ConstantExpression;
                     if (ace != null)
                     {
                         // The constant may hold a value that is not a MethodInfo. The 'as' cast
@@ -1115,11 +1117,18 @@ namespace Telerik.CodeWeaver.Api {
         /// </summary>
         public static GetterFlowCtrlWeaverInjection<T, TRet> AtStartOfGet<TRet>(Expression<FuncEx<T, TRet>> expr, FlowControl flowControl) => new GetterFlowCtrlWeaverInjection<T, TRet>(expr, InjectionType.Prologue, flowControl);
 
-        public static SetterWeaverInjection<T, TValue> AtStartOfSet<TValue>(Expression<FuncEx<T, TValue>> expr) => null;
-        public static SetterFlowCtrlWeaverInjection<T, TValue> AtStartOfSet<TValue>(Expression<FuncEx<T, TValue>> expr, FlowControl flowControl) => null;
+        /// <summary>
+        /// Prologue on an instance property setter; the expression reads the property.
+        /// </summary>
+        public static SetterWeaverInjection<T, TValue> AtStartOfSet<TValue>(Expression<FuncEx<T, TValue>> expr) => new SetterWeaverInjection<T, TValue>(SetterToken(expr), InjectionType.Prologue);
+        public static SetterFlowCtrlWeaverInjection<T, TValue> AtStartOfSet<TValue>(Expression<FuncEx<T, TValue>> expr, FlowControl flowControl) => new SetterFlowCtrlWeaverInjection<T, TValue>(SetterToken(expr), InjectionType.Prologue, flowControl);
 
-        public static SetterWeaverInjection<T, TValue> AtStartOfSetOnly<TValue>(ActionEx2<T, TValue> action) => null;
-        public static SetterFlowCtrlWeaverInjection<T, TValue> AtStartOfSetOnly<TValue>(ActionEx2<T, TValue> action, FlowControl flowControl) => null;
+        /// <summary>
+        /// Prologue on the setter of a property that has no getter to name it by; the delegate
+        /// assigns the property, e.g. (t, v) => t.Value = v.
+        /// </summary>
+        public static SetterWeaverInjection<T, TValue> AtStartOfSetOnly<TValue>(ActionEx2<T, TValue> action) => new SetterWeaverInjection<T, TValue>(SetterToken(action), InjectionType.Prologue);
+        public static SetterFlowCtrlWeaverInjection<T, TValue> AtStartOfSetOnly<TValue>(ActionEx2<T, TValue> action, FlowControl flowControl) => new SetterFlowCtrlWeaverInjection<T, TValue>(SetterToken(action), InjectionType.Prologue, flowControl);
 
         /// <summary>
         /// Prologue on a static property getter. The lambda takes no instance and returns TRet.
@@ -1130,12 +1139,55 @@ namespace Telerik.CodeWeaver.Api {
         /// </summary>
         public static GetterFlowCtrlWeaverInjection<T, TRet> AtStartOfStaticGet<TRet>(Expression<FuncEx<TRet>> expr, FlowControl flowControl) => new GetterFlowCtrlWeaverInjection<T, TRet>(expr, InjectionType.Prologue, flowControl);
 
-        public static SetterWeaverInjection<T, TValue> AtStartOfStaticSet<TValue>(Expression<FuncEx<TValue>> expr) => null;
-        public static SetterFlowCtrlWeaverInjection<T, TValue> AtStartOfStaticSet<TValue>(Expression<FuncEx<TValue>> expr, FlowControl flowControl) => null;
+        /// <summary>
+        /// Prologue on a static property setter; the expression reads the property.
+        /// </summary>
+        public static SetterWeaverInjection<T, TValue> AtStartOfStaticSet<TValue>(Expression<FuncEx<TValue>> expr) => new SetterWeaverInjection<T, TValue>(SetterToken(expr), InjectionType.Prologue);
+        public static SetterFlowCtrlWeaverInjection<T, TValue> AtStartOfStaticSet<TValue>(Expression<FuncEx<TValue>> expr, FlowControl flowControl) => new SetterFlowCtrlWeaverInjection<T, TValue>(SetterToken(expr), InjectionType.Prologue, flowControl);
 
-        public static SetterWeaverInjection<T, TValue> AtStartOfStaticSetOnly<TValue>(System.Action<TValue> action) => null;
-        public static SetterFlowCtrlWeaverInjection<T, TValue> AtStartOfStaticSetOnly<TValue>(System.Action<TValue> action, FlowControl flowControl) => null;
+        /// <summary>
+        /// Prologue on the setter of a static property that has no getter; the delegate assigns
+        /// the property, e.g. v => Settings.Value = v.
+        /// </summary>
+        public static SetterWeaverInjection<T, TValue> AtStartOfStaticSetOnly<TValue>(System.Action<TValue> action) => new SetterWeaverInjection<T, TValue>(SetterToken(action), InjectionType.Prologue);
+        public static SetterFlowCtrlWeaverInjection<T, TValue> AtStartOfStaticSetOnly<TValue>(System.Action<TValue> action, FlowControl flowControl) => new SetterFlowCtrlWeaverInjection<T, TValue>(SetterToken(action), InjectionType.Prologue, flowControl);
 
         public static GetterStaticBinder<T, TRet> ForStaticGet<TRet>(Expression<FuncEx<TRet>> expr) => new GetterStaticBinder<T, TRet>(expr, InjectionType.Prologue);
+
+        /// <summary>
+        /// Injections into the members of a static class, which cannot be a type argument; T
+        /// stands in its place in the delegate shapes.
+        /// </summary>
+        public static WeaverStaticClass<T> ForStaticClass(Type type) => new WeaverStaticClass<T>(type);
+
+        /// <summary>
+        /// The token of the setter of the property that the expression reads.
+        /// </summary>
+        private static int SetterToken(LambdaExpression expr) => (((MemberExpression)expr.Body).Member as PropertyInfo).GetSetMethod(true).MetadataToken;
+
+        /// <summary>
+        /// The token of the first property setter that the delegate's method body calls.
+        /// </summary>
+        private static int SetterToken(Delegate action)
+        {
+            var method = action.Method;
+            var il = method.GetMethodBody().GetILAsByteArray();
+            // call (0x28) and callvirt (0x6F) take a method token, whose table is MethodDef (0x06),
+            // MemberRef (0x0A) or MethodSpec (0x2B).
+            for (int i = 0; i + 4 < il.Length; i++)
+            {
+                if ((il[i] == 0x28 || il[i] == 0x6F) && (il[i + 4] == 0x06 || il[i + 4] == 0x0A || il[i + 4] == 0x2B))
+                {
+                    var called = method.Module.ResolveMethod(BitConverter.ToInt32(il, i + 1),
+                        method.DeclaringType.IsGenericType ? method.DeclaringType.GetGenericArguments() : null,
+                        method.IsGenericMethod ? method.GetGenericArguments() : null);
+                    if (called.IsSpecialName && called.Name.StartsWith("set_"))
+                    {
+                        return called.MetadataToken;
+                    }
+                }
+            }
+            throw new WeaverException("cannot find a property setter in the delegate");
+        }
     }
 }

@@ -36,6 +36,14 @@ namespace Telerik.CodeWeaver.Api
         }
 
         /// <summary>
+        /// Injections whose target is given as a MethodBase at run time.
+        /// </summary>
+        public static DirectInjector Direct(InjectionType injectionType)
+        {
+            return new DirectInjector(injectionType);
+        }
+
+        /// <summary>
         /// The profiler attached to the current AppDomain, or null.
         /// </summary>
         internal static object GetCodeWeaverProfiler()

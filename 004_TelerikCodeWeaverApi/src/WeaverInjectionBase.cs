@@ -293,9 +293,27 @@ namespace Telerik.CodeWeaver.Api
             return InjectInterceptorInternal<T, TDelegate>(wrapper, injectedAction, null);
         }
 
+        /// <summary>
+        /// Replaces the calls to the method or property getter that the stored expression calls,
+        /// resolved on targetType (T when none is given), inside every method and constructor of
+        /// the classes marked [WeaverMsCorlib] in the loaded assemblies; returns the replaced
+        /// method.
+        /// </summary>
         protected object InjectInterceptorInternal<T, TDelegate>(TDelegate wrapper, TDelegate injectedAction, Type targetType)
         {
-            return null;
+            int methodDef = 0;
+            MethodInfo mockTarget = GetMethodInfo(targetType ?? typeof(T), ref methodDef);
+            var inMethods = AppDomain.CurrentDomain.GetAssemblies()
+                .Where(assembly => !assembly.IsDynamic)
+                .SelectMany(assembly => { try { return assembly.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .Where(type => type.IsDefined(typeof(WeaverMsCorlibAttribute), true))
+                .SelectMany(type => type.GetMethods(BindingFlagsAllMethods | BindingFlags.DeclaredOnly).Cast<MethodBase>()
+                    .Concat(type.GetConstructors(BindingFlagsAllMethods | BindingFlags.DeclaredOnly)));
+            foreach (MethodBase inMethod in inMethods)
+            {
+                InjectInterceptorInternal(inMethod, mockTarget, injectedAction as MulticastDelegate);
+            }
+            return mockTarget;
         }
 
         protected object InjectInterceptorInternal(MethodBase inMethod, MethodBase mockTarget, MulticastDelegate interceptor)

@@ -1,7 +1,8 @@
 // Stand-in for the CLR profiler that weaves the injections of 004_TelerikCodeWeaverApi into
 // methods (a profiler is a host that isn't rebuilt here). It attaches itself to the AppDomain as
 // the API expects, records what it is told, and does the woven code's part when a test or an
-// example calls a method through Call instead of directly.
+// example calls a method through Call, or makes a call from inside a method through CallFrom,
+// instead of directly.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -111,10 +112,8 @@ namespace CodeWeaverProfiler
         /// </summary>
         public object Call(MethodBase method, object instance, params object[] args)
         {
-            var mine = Bindings.Where(b => b.MethodToken == method.MetadataToken
-                && b.ModuleVersionId == method.DeclaringType.Assembly.ManifestModule.ModuleVersionId.ToString("B").ToUpper()).ToList();
-            var types = (method.DeclaringType.IsGenericType ? method.DeclaringType.GetGenericArguments() : Type.EmptyTypes)
-                .Concat(method.IsGenericMethod ? method.GetGenericArguments() : Type.EmptyTypes).ToArray();
+            var mine = Bindings.Where(b => b.MethodToken == method.MetadataToken && b.ModuleVersionId == ModuleVersionId(method)).ToList();
+            var types = GenericArguments(method);
             bool returnsValue = method is MethodInfo && ((MethodInfo)method).ReturnType != typeof(void);
 
             foreach (var prologue in Bound(mine, InjectionType.Prologue, types))
@@ -142,6 +141,47 @@ namespace CodeWeaverProfiler
                 }
             }
             return result;
+        }
+
+        /// <summary>
+        /// Makes a call of <paramref name="target"/> from inside <paramref name="inMethod"/> as
+        /// woven code makes it: when an interception of that target inside that method was
+        /// recorded, the recorded interceptor type's invoke method runs with the call's arguments,
+        /// the instance first for an instance target; otherwise the target itself runs.
+        /// </summary>
+        public object CallFrom(MethodBase inMethod, MethodBase target, object instance, params object[] args)
+        {
+            var slot = target is MethodInfo ? ((MethodInfo)target).GetBaseDefinition() : target;
+            var invoke = Interceptions
+                .Where(i => i.InMethodToken == inMethod.MetadataToken && i.ModuleVersionId == ModuleVersionId(inMethod))
+                .Select(i => Tuple.Create(i, Type.GetType(i.InterceptorTypeName + ", " + i.InterceptorAssembly, true).UnderlyingSystemType))
+                .Where(t => t.Item2.GetCustomAttributes(typeof(InteceptorDescriptor), false).Cast<InteceptorDescriptor>()
+                    .Any(d => d.DeclaringType == slot.DeclaringType && d.MetadataToken == slot.MetadataToken))
+                .Select(t => t.Item2.GetMethod(t.Item1.InvokeMethodName))
+                .LastOrDefault();
+            if (invoke == null)
+            {
+                return Unwrapped(() => target.Invoke(instance, args));
+            }
+            if (invoke.IsGenericMethodDefinition)
+            {
+                invoke = invoke.MakeGenericMethod(GenericArguments(target));
+            }
+            return Unwrapped(() => invoke.Invoke(null, target.IsStatic ? args : new[] { instance }.Concat(args).ToArray()));
+        }
+
+        private static string ModuleVersionId(MethodBase method)
+        {
+            return method.DeclaringType.Assembly.ManifestModule.ModuleVersionId.ToString("B").ToUpper();
+        }
+
+        /// <summary>
+        /// The declaring type's generic arguments, then the method's.
+        /// </summary>
+        private static Type[] GenericArguments(MethodBase method)
+        {
+            return (method.DeclaringType.IsGenericType ? method.DeclaringType.GetGenericArguments() : Type.EmptyTypes)
+                .Concat(method.IsGenericMethod ? method.GetGenericArguments() : Type.EmptyTypes).ToArray();
         }
 
         private static IEnumerable<Tuple<MulticastDelegate, BindingRecord>> Bound(List<BindingRecord> bindings, InjectionType type, Type[] types)
