@@ -41,53 +41,61 @@ namespace Telerik.CodeWeaver.Api {
             object @delegate = null;
             Dictionary<SignatureKey, object> matchingBindings = null;
 
-            Bindings.bindings.TryGetValue(bindingKey, out matchingBindings);
+            // Rewritten generic code may look up from several threads at once while injections add
+            // bindings, and the lookup writes the caches, so all of them are read and written under
+            // this lock.
+            lock (Bindings.bindings) {
+                Bindings.bindings.TryGetValue(bindingKey, out matchingBindings);
 
-            if (matchingBindings != null) {
-                if (types.Length == 0) {
-                    matchingBindings.TryGetValue(Bindings.nonGenericSignatureKey, out @delegate);
-                } else {
-                    Dictionary<SignatureKey, object> mathingBindingsCache = null;
+                if (matchingBindings != null) {
+                    if (types.Length == 0) {
+                        matchingBindings.TryGetValue(Bindings.nonGenericSignatureKey, out @delegate);
+                    } else {
+                        Dictionary<SignatureKey, object> mathingBindingsCache = null;
 
-                    bindingsCache.TryGetValue(bindingKey, out mathingBindingsCache);
+                        bindingsCache.TryGetValue(bindingKey, out mathingBindingsCache);
 
-                    if (mathingBindingsCache == null) {
-                        // This table is given a SignatureKeyCompararer, which lets the type lists
-                        // of two SignatureKey instances compare by content.
-                        bindingsCache[bindingKey] = mathingBindingsCache = new Dictionary<SignatureKey, object>(new SignatureKeyCompararer());
-                    }
-
-                    var typesSignatureKey = new SignatureKey(types);
-
-                    if (!mathingBindingsCache.TryGetValue(typesSignatureKey, out @delegate)) {
-                        // Open generic entries are stored under void repeated once per type
-                        // argument, e.g. three types look up (void, void, void).
-                        var untypedSignatureKey = new SignatureKey(Enumerable.Repeat(typeof(void), types.Length).ToArray());
-
-                        matchingBindings.TryGetValue(untypedSignatureKey, out @delegate);
-
-                        var genericDelegate = @delegate as MulticastDelegate;
-
-                        var methodArgTypes = new List<Type>();
-
-                        if (genericDelegate.Method.IsGenericMethod) {
-                            // The leading types close the declaring type, so only the rest are
-                            // method type arguments; e.g. a type with one parameter and types of
-                            // length 3 leaves 2 for the method.
-                            methodArgTypes.AddRange(types.Skip(genericDelegate.Method.DeclaringType.GetGenericArguments().Length));
+                        if (mathingBindingsCache == null) {
+                            // This table is given a SignatureKeyCompararer, which lets the type lists
+                            // of two SignatureKey instances compare by content.
+                            bindingsCache[bindingKey] = mathingBindingsCache = new Dictionary<SignatureKey, object>(new SignatureKeyCompararer());
                         }
 
-                        var concreteMethod = genericDelegate.Method.IsGenericMethod ? genericDelegate.Method.GetGenericMethodDefinition().MakeGenericMethod(methodArgTypes.ToArray()) : genericDelegate.Method;
-                        // For a delegate type made in a dynamic assembly, Mono's GetGenericTypeDefinition
-                        // answers with its TypeBuilder, which cannot be instantiated;
-                        // UnderlyingSystemType is the runtime type on every runtime.
-                        var concreteDelegateType = genericDelegate.GetType().GetGenericTypeDefinition().UnderlyingSystemType.MakeGenericType(types);
+                        var typesSignatureKey = new SignatureKey(types);
 
-                        // Builds the delegate from the target and a raw function pointer, so the
-                        // closed method must match the closed delegate type exactly.
-                        @delegate = Activator.CreateInstance(concreteDelegateType, genericDelegate.Target, concreteMethod.MethodHandle.GetFunctionPointer());
+                        if (!mathingBindingsCache.TryGetValue(typesSignatureKey, out @delegate)) {
+                            // Open generic entries are stored under void repeated once per type
+                            // argument, e.g. three types look up (void, void, void).
+                            var untypedSignatureKey = new SignatureKey(Enumerable.Repeat(typeof(void), types.Length).ToArray());
 
-                        mathingBindingsCache[typesSignatureKey] = @delegate;
+                            matchingBindings.TryGetValue(untypedSignatureKey, out @delegate);
+
+                            var genericDelegate = @delegate as MulticastDelegate;
+                            if (genericDelegate == null) {
+                                return null;
+                            }
+
+                            var methodArgTypes = new List<Type>();
+
+                            if (genericDelegate.Method.IsGenericMethod) {
+                                // The leading types close the declaring type, so only the rest are
+                                // method type arguments; e.g. a type with one parameter and types of
+                                // length 3 leaves 2 for the method.
+                                methodArgTypes.AddRange(types.Skip(genericDelegate.Method.DeclaringType.GetGenericArguments().Length));
+                            }
+
+                            var concreteMethod = genericDelegate.Method.IsGenericMethod ? genericDelegate.Method.GetGenericMethodDefinition().MakeGenericMethod(methodArgTypes.ToArray()) : genericDelegate.Method;
+                            // For a delegate type made in a dynamic assembly, Mono's GetGenericTypeDefinition
+                            // answers with its TypeBuilder, which cannot be instantiated;
+                            // UnderlyingSystemType is the runtime type on every runtime.
+                            var concreteDelegateType = genericDelegate.GetType().GetGenericTypeDefinition().UnderlyingSystemType.MakeGenericType(types);
+
+                            // Builds the delegate from the target and a raw function pointer, so the
+                            // closed method must match the closed delegate type exactly.
+                            @delegate = Activator.CreateInstance(concreteDelegateType, genericDelegate.Target, concreteMethod.MethodHandle.GetFunctionPointer());
+
+                            mathingBindingsCache[typesSignatureKey] = @delegate;
+                        }
                     }
                 }
             }

@@ -52,8 +52,9 @@ namespace Telerik.CodeWeaver.Api
 
             AppDomain domain = AppDomain.CurrentDomain;
             this.injectionType = injectionType;
-            // Each instance adds one more handler and none is ever removed; lookups stay correct
-            // because every handler reads the same static dictionary.
+            // The handler is static, so removing it first keeps exactly one attached however many
+            // instances are made.
+            domain.AssemblyResolve -= OnAssemblyResolve;
             domain.AssemblyResolve += OnAssemblyResolve;
         }
 
@@ -115,7 +116,7 @@ namespace Telerik.CodeWeaver.Api
         /// This interop does not use ObjectContainer.InteropResolver since ObjectContainer is injectable (it can mock its own methods) and if
         /// that happens to be the case there it would be null reference exception
         /// </summary>
-		private Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
+		private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
         {
             Assembly assembly = null;
             if (args.Name.StartsWith(DynamicAssemblyNamePrefix) || args.Name.StartsWith(DynamicAssemblyNamePrefix))
@@ -203,12 +204,15 @@ namespace Telerik.CodeWeaver.Api
 
             Type delType = null;
             // Cached per target method and injection type, so a second injection on the same
-            // method reuses the delegate type built the first time; the dictionary has no lock.
+            // method reuses the delegate type built the first time, even when two threads inject.
             var key = new DelegateKey(targetMethod, injectionType);
-            if (!dynamicDelegateCache.TryGetValue(key, out delType))
+            lock (dynamicDelegateCache)
             {
-                delType = BuildDynamicDelegate<T>(targetMethod);
-                dynamicDelegateCache[key] = delType;
+                if (!dynamicDelegateCache.TryGetValue(key, out delType))
+                {
+                    delType = BuildDynamicDelegate<T>(targetMethod);
+                    dynamicDelegateCache[key] = delType;
+                }
             }
 
             // The cached delegate type is an open generic type whose parameters come first from
@@ -273,15 +277,20 @@ namespace Telerik.CodeWeaver.Api
             var args = Enumerable.Repeat(typeof(void), genArgs.Count).ToArray();
             var signatureKey = new SignatureKey(args);
             Dictionary<SignatureKey, object> dict = null;
-			Bindings.bindings.TryGetValue(bindingKey.ToString(), out dict);
-            if (dict == null)
+            // Taken under the lock that Bindings.TryGetDelegate reads under, as injections and
+            // lookups may run on several threads.
+            lock (Bindings.bindings)
             {
-                dict = new Dictionary<SignatureKey, object>(new SignatureKeyCompararer());
-                Bindings.bindings.Add(bindingKey.ToString(), dict);
+                Bindings.bindings.TryGetValue(bindingKey.ToString(), out dict);
+                if (dict == null)
+                {
+                    dict = new Dictionary<SignatureKey, object>(new SignatureKeyCompararer());
+                    Bindings.bindings.Add(bindingKey.ToString(), dict);
+                }
+                // Writing by index replaces an earlier injection for the same key instead of throwing,
+                // unlike Add on the outer dictionary.
+                dict[signatureKey] = injection;
             }
-            // Writing by index replaces an earlier injection for the same key instead of throwing,
-            // unlike Add on the outer dictionary.
-            dict[signatureKey] = injection;
 
             // The in-process table is updated before the profiler is told, so a rewritten method
             // that looks up its binding finds it already present.
@@ -419,7 +428,10 @@ namespace Telerik.CodeWeaver.Api
             // The key has the form "short:type", the same form the binding key's ToString is
             // expected to produce once InjectionType is set.
             string key = string.Format("{0}:{1}", bindingKey, type);
-            return Bindings.bindings.Keys.Contains(key);
+            lock (Bindings.bindings)
+            {
+                return Bindings.bindings.Keys.Contains(key);
+            }
         }
 
         private static StrongNameKeyPair GetStrongNameKeyPair()
@@ -695,7 +707,7 @@ namespace Telerik.CodeWeaver.Api
                     var pi = mexp.Member as PropertyInfo;
                     if (pi != null)
                     {
-                        mi = pi.GetGetMethod();
+                        mi = pi.GetGetMethod(true);
                         methodDef = mi.MetadataToken;
                     }
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using CodeWeaverProfiler;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Telerik.CodeWeaver.Api;
@@ -25,6 +26,7 @@ namespace TelerikCodeWeaverApi.Tests
             public static void Note(List<string> log) { log.Add("Note"); }
             public string Name { get { return "original"; } }
             public string FlowName { get { return "original"; } }
+            internal string Hidden { get { return "original"; } }
             public static string Version { get { return "1.0"; } }
             public void Finish(string s) { Calls.Add("Finish " + s); }
             public void FinishSafe(string s) { Calls.Add("FinishSafe " + s); }
@@ -120,12 +122,14 @@ namespace TelerikCodeWeaverApi.Tests
             Weaver<Target>.AtStartOfGet(t => t.Name).InjectDelegate(
                 new InjectPrologueFunc<Target, string>((Target t, out bool skip) => { skip = true; return "woven"; }));
             Weaver<Target>.AtStartOfGet(t => t.FlowName, FlowControl.ExecuteAndStop).Inject(() => "flow");
+            Weaver<Target>.AtStartOfGet(t => t.Hidden, FlowControl.ExecuteAndStop).Inject(() => "hidden");
             Weaver<Target>.AtStartOfStaticGet(() => Target.Version).InjectDelegate(
                 new InjectPrologueFunc<Target, string>((Target t, out bool skip) => { skip = true; return "2.0"; }));
 
             Assert.AreEqual("woven", profiler.Call(typeof(Target).GetProperty("Name").GetGetMethod(), target));
             Assert.AreEqual("flow", profiler.Call(typeof(Target).GetProperty("FlowName").GetGetMethod(), target));
             Assert.AreEqual("2.0", profiler.Call(typeof(Target).GetProperty("Version").GetGetMethod(), null));
+            Assert.AreEqual("hidden", profiler.Call(typeof(Target).GetProperty("Hidden", BindingFlags.NonPublic | BindingFlags.Instance).GetGetMethod(true), target));
         }
 
         [TestMethod]
@@ -157,6 +161,7 @@ namespace TelerikCodeWeaverApi.Tests
                 new InjectPrologueFunc<Target, int, int>((int x, Target t, out bool skip) => { skip = true; return x + 1000; }));
 
             Assert.AreEqual(1005, profiler.Call(typeof(Target).GetMethod("Echo").MakeGenericMethod(typeof(int)), target, 5));
+            Assert.IsNull(Bindings.TryGetDelegate(profiler.Bindings[0].BindingKey, new[] { typeof(int), typeof(int) }));
         }
 
         [TestMethod]
