@@ -25,12 +25,12 @@ namespace ConsumerProject
                                 // so the rows are read during the loop; the reader must stay open
                                 // until it finishes.
                                 var carCollection = context.Translate<Car>(reader);
-                                foreach (var Car in carCollection)
+                                foreach (var car in carCollection)
                                 {
                                     // AttachCopy returns the context-tracked instance, so objCar
                                     // ends as the last row's car, or the new empty Car when no
                                     // rows came back.
-                                    objCar = context.AttachCopy(Car);
+                                    objCar = context.AttachCopy(car);
                                 }
                             }
                             reader.NextResult();

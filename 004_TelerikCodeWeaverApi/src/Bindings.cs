@@ -51,19 +51,19 @@ namespace Telerik.CodeWeaver.Api {
                     if (types.Length == 0) {
                         matchingBindings.TryGetValue(Bindings.nonGenericSignatureKey, out @delegate);
                     } else {
-                        Dictionary<SignatureKey, object> mathingBindingsCache = null;
+                        Dictionary<SignatureKey, object> matchingBindingsCache = null;
 
-                        bindingsCache.TryGetValue(bindingKey, out mathingBindingsCache);
+                        bindingsCache.TryGetValue(bindingKey, out matchingBindingsCache);
 
-                        if (mathingBindingsCache == null) {
+                        if (matchingBindingsCache == null) {
                             // This table is given a SignatureKeyCompararer, which lets the type lists
                             // of two SignatureKey instances compare by content.
-                            bindingsCache[bindingKey] = mathingBindingsCache = new Dictionary<SignatureKey, object>(new SignatureKeyCompararer());
+                            bindingsCache[bindingKey] = matchingBindingsCache = new Dictionary<SignatureKey, object>(new SignatureKeyCompararer());
                         }
 
                         var typesSignatureKey = new SignatureKey(types);
 
-                        if (!mathingBindingsCache.TryGetValue(typesSignatureKey, out @delegate)) {
+                        if (!matchingBindingsCache.TryGetValue(typesSignatureKey, out @delegate)) {
                             // Open generic entries are stored under void repeated once per type
                             // argument, e.g. three types look up (void, void, void).
                             var untypedSignatureKey = new SignatureKey(Enumerable.Repeat(typeof(void), types.Length).ToArray());
@@ -94,7 +94,7 @@ namespace Telerik.CodeWeaver.Api {
                             // closed method must match the closed delegate type exactly.
                             @delegate = Activator.CreateInstance(concreteDelegateType, genericDelegate.Target, concreteMethod.MethodHandle.GetFunctionPointer());
 
-                            mathingBindingsCache[typesSignatureKey] = @delegate;
+                            matchingBindingsCache[typesSignatureKey] = @delegate;
                         }
                     }
                 }

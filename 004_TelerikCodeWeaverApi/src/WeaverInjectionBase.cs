@@ -119,7 +119,7 @@ namespace Telerik.CodeWeaver.Api
 		private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
         {
             Assembly assembly = null;
-            if (args.Name.StartsWith(DynamicAssemblyNamePrefix) || args.Name.StartsWith(DynamicAssemblyNamePrefix))
+            if (args.Name.StartsWith(DynamicAssemblyNamePrefix))
             {
                 // Only the simple name is compared, so a request for any version, culture or key
                 // token of a dynamic assembly gets the one builder registered under that name.
@@ -353,9 +353,9 @@ namespace Telerik.CodeWeaver.Api
             var codeWeaver = GetCodeWeaver();
             // Builds the full type name by hand so a type without a namespace gives just the name,
             // with no leading dot.
-            var start = string.IsNullOrEmpty(freeDelegateType.Namespace) ? freeDelegateType.Name : string.Format("{0}.{1}", freeDelegateType.Namespace, freeDelegateType.Name);
+            var interceptorTypeName = string.IsNullOrEmpty(freeDelegateType.Namespace) ? freeDelegateType.Name : string.Format("{0}.{1}", freeDelegateType.Namespace, freeDelegateType.Name);
             // The returned key is not used, and the method always returns null.
-            var ikey = codeWeaver.AddInterception(
+            codeWeaver.AddInterception(
                 inMethod.DeclaringType.Assembly.ManifestModule.ModuleVersionId.ToString("B").ToUpper(),
                 inMethod.MetadataToken,
                 targetMethod.DeclaringType.FullName,
@@ -364,7 +364,7 @@ namespace Telerik.CodeWeaver.Api
                 targetMethod.IsStatic,
                 AppDomainCookie,
                 freeDelegateType.Assembly.GetName().Name,
-                start,
+                interceptorTypeName,
                 invokeMethod.Name,
                 mtypes,
                 invokeMethod.GetGenericArguments().Length);
@@ -394,7 +394,7 @@ namespace Telerik.CodeWeaver.Api
             bool isExtension = IsExtensionMethod(miTarget);
 
             Weaver.ICodeWeaverProfiler codeWeaver = GetCodeWeaver();
-            int key = codeWeaver.AddBinding(
+            codeWeaver.AddBinding(
                         miTarget.DeclaringType.Assembly.ManifestModule.ModuleVersionId.ToString("B").ToUpper(),
                         miTarget.MetadataToken,
                         AppDomainCookie,
@@ -492,9 +492,7 @@ namespace Telerik.CodeWeaver.Api
                 MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.HideBySig | MethodAttributes.VtableLayoutMask,
                 returnType, parameters);
             mb.SetImplementationFlags(MethodImplAttributes.CodeTypeMask);
-            Type result = tb.CreateType();
-
-            return result;
+            return tb.CreateType();
         }
 
         private void CopyConstraints(GenericTypeParameterBuilder[] builders, MethodInfo methodInfo)
@@ -831,7 +829,7 @@ namespace Telerik.CodeWeaver.Api
                 // In the profiler string, declaring type parameters are written as !^n and method
                 // parameters as @^n, each numbered from 0; two type and one method parameter give
                 // "!^0,!^1,@^0", and a non-generic delegate gives "0".
-                int methodGenArgCount = miExpr.DeclaringType.IsGenericType ? miExpr.DeclaringType.GetGenericArguments().Length : 0;
+                int typeGenArgCount = miExpr.DeclaringType.IsGenericType ? miExpr.DeclaringType.GetGenericArguments().Length : 0;
                 int totalGenArgs = delType.GetGenericArguments().Length;
                 for (int i = 0, ci = 0, mi = 0; i < totalGenArgs; i++)
                 {
@@ -840,8 +838,8 @@ namespace Telerik.CodeWeaver.Api
                         sb.Append(',');
                     }
 
-                    sb.Append(i < methodGenArgCount ? "!^" : "@^");
-                    sb.Append(i < methodGenArgCount ? ci++ : mi++);
+                    sb.Append(i < typeGenArgCount ? "!^" : "@^");
+                    sb.Append(i < typeGenArgCount ? ci++ : mi++);
                 }
             }
             else
@@ -1042,8 +1040,7 @@ namespace Telerik.CodeWeaver.Api
             //  MethodInfo[] methods = typeof(declType).GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
             clGen.Emit(OpCodes.Ldtoken, mockTarget.DeclaringType);
             clGen.Emit(OpCodes.Call, typeof(Type).GetMethod("GetTypeFromHandle"));
-            // 0x3c is Instance|Static|Public|NonPublic, the same set as BindingFlagsAllMethods.
-            clGen.Emit(OpCodes.Ldc_I4_S, 0x3c);
+            clGen.Emit(OpCodes.Ldc_I4_S, (int)BindingFlagsAllMethods);
             clGen.Emit(OpCodes.Callvirt, typeof(Type).GetMethod("GetMethods", new[] { typeof(BindingFlags) }));
             clGen.Emit(OpCodes.Stloc, methodInfos);
 
@@ -1217,11 +1214,10 @@ namespace Telerik.CodeWeaver.Api
             // Callvirt keeps virtual dispatch for instance targets, so the receiver's override is
             // called instead of always the slot's declaring method.
             var opCode = mockTarget.IsStatic ? OpCodes.Call : OpCodes.Callvirt;
-            ebBody.Emit(opCode, constructedMethod as MethodInfo);
+            ebBody.Emit(opCode, constructedMethod);
             ebBody.Emit(OpCodes.Ret);
 
-            var rType = tb.CreateType();
-            return rType;
+            return tb.CreateType();
         }
         #endregion
     }
