@@ -1,4 +1,4 @@
-// Stand-in for the mocking API that 001_UnitTestProject1/src/UnitTest1.cs uses (the real one
+// Stand-in for the mocking API that UnitTestProject1/src/UnitTest1.cs uses (the real one
 // can't be had here): mocks of classes made with Castle DynamicProxy, and arranged answers.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the CLR profiler that weaves the injections of 004_TelerikCodeWeaverApi into
+// Stand-in for the CLR profiler that weaves the injections of TelerikCodeWeaverApi into
 // methods (a profiler is a host that isn't rebuilt here). It attaches itself to the AppDomain as
 // the API expects, records what it is told, and does the woven code's part when a test or an
 // example calls a method through Call, or makes a call from inside a method through CallFrom,
